@@ -17,7 +17,7 @@ public class EnemyScript : MonoBehaviour
     private Rigidbody rb;
     private Animator animator;
 
-    private Navigation4 nav;
+    private SampleNavigation nav;
     private NavMeshAgent navagent;
     private CapsuleCollider capsuleCollider;
 
@@ -28,7 +28,7 @@ public class EnemyScript : MonoBehaviour
         animator = GetComponent<Animator>();
         navagent = GetComponent<NavMeshAgent>();
         capsuleCollider = GetComponent<CapsuleCollider>();
-        nav = GetComponent<Navigation4>();
+        nav = GetComponent<SampleNavigation>();
     }
 
     // Update is called once per frame
